@@ -1,3 +1,5 @@
+using DAL.Workflow.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -5,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.Workflow.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(WorkflowContext))]
+    [Migration("20241010100000_AddVacationTypeIsMissionPlace")]
     public partial class AddVacationTypeIsMissionPlace : Migration
     {
         /// <inheritdoc />
