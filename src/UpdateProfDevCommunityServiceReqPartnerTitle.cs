@@ -151,7 +151,7 @@ namespace Migrations.Workflow.Migrations
                         .Annotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn),
                     EntityId = table.Column<int>(nullable: true),
                     TemplateId = table.Column<int>(nullable: false),
-                    LeadTimeInterval = table.Column<string>(nullable: false),
+                    LeadTimeInterval = table.Column<string>(maxLength: 10, nullable: false),
                     EntityResourceMap = table.Column<string>(nullable: false),
                     AddedOnStepId = table.Column<int>(nullable: true),
                     AddedOn = table.Column<DateTime>(nullable: false),
@@ -290,7 +290,6 @@ namespace Migrations.Workflow.Migrations
                     ValidFor = table.Column<int>(nullable: true),
                     IsSystemGenerated = table.Column<bool>(type: "bit", nullable: false),
                     WorkflowEntityTypeId = table.Column<int>(nullable: true),
-                    WorkflowEntityTypeid = table.Column<int>(nullable: true),
                     ApplyGenericCondition = table.Column<bool>(type: "bit", nullable: false),
                     Active = table.Column<bool>(type: "bit", nullable: false)
                 },
@@ -486,9 +485,9 @@ namespace Migrations.Workflow.Migrations
                 column: "CurrentDelegatedUserID");
 
             migrationBuilder.CreateIndex(
-                name: "IX_NotificationTrigger_WorkflowEntityTypeid",
+                name: "IX_NotificationTrigger_WorkflowEntityTypeId",
                 table: "NotificationTrigger",
-                column: "WorkflowEntityTypeid");
+                column: "WorkflowEntityTypeId");
 
             migrationBuilder.CreateIndex(
                 name: "IX_Permission_PermissionTypeID",
@@ -936,11 +935,9 @@ namespace Migrations.Workflow.Migrations
 
                     b.Property<int?>("WorkflowEntityTypeId");
 
-                    b.Property<int?>("WorkflowEntityTypeid");
-
                     b.HasKey("NotificationTriggerID");
 
-                    b.HasIndex("WorkflowEntityTypeid");
+                    b.HasIndex("WorkflowEntityTypeId");
 
                     b.ToTable("NotificationTrigger");
                 });

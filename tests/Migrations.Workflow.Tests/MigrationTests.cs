@@ -3,6 +3,7 @@ using DAL.Workflow.ApplicationContext;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Xunit;
 
 namespace Migrations.Workflow.Tests
@@ -24,6 +25,23 @@ namespace Migrations.Workflow.Tests
             Assert.Equal(
                 new[] { ForeignKey, Tables, AddMissionPlace, UpdateMissionPlace, TermsFileName, EmailNotification },
                 context.Database.GetMigrations().ToArray());
+        }
+
+        [Fact]
+        public void CreatesNoTwoColumnsWhoseNamesDifferOnlyInCase()
+        {
+            using var context = new WorkflowContext();
+
+            var assembly = context.GetService<IMigrationsAssembly>();
+            foreach (var migration in assembly.Migrations.Values)
+            {
+                var operations = assembly.CreateMigration(migration, context.Database.ProviderName).UpOperations;
+                foreach (var table in operations.OfType<CreateTableOperation>())
+                {
+                    var names = table.Columns.Select(column => column.Name);
+                    Assert.Equal(names.Count(), names.Distinct(System.StringComparer.OrdinalIgnoreCase).Count());
+                }
+            }
         }
 
         [Theory]
